@@ -1,0 +1,4 @@
+// A stand-in for TextMesh Pro.
+namespace TMPro;
+
+public class TextMeshProUGUI : UnityEngine.Component { public string text; }
