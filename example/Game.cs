@@ -12,7 +12,7 @@ static class Game
         var gameOver = new GameObject("Text");
         var scoreText = new GameObject("Text", new TextMeshProUGUI());
         var body = new Rigidbody2D();
-        var player = new GameObject("Player", body, new PlatyerContller { Text = gameOver });
+        var player = new GameObject("Player", body, new PlayerController { Text = gameOver });
         GameObject Prefab(float speed) => new("Trap", new Trap { movespeed = speed }) { transform = { position = new(12, 0) } };
         GameObject.scene = [gameOver, scoreText, player,
             new("Spawner", new ScoreManager { scoreText = scoreText }, new clone { trap = [Prefab(0.1f), Prefab(0.2f)] })];

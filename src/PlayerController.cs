@@ -1,6 +1,6 @@
 using UnityEngine;
 
-public class PlatyerContller : MonoBehaviour
+public class PlayerController : MonoBehaviour
 {
     private Rigidbody2D rigid2D;
     public float jumpForece = 360f;
