@@ -5,18 +5,18 @@ public class ScoreManager : MonoBehaviour
 {
     public static float Score;
     public GameObject scoreText;
-    TextMeshProUGUI _scoreTxet;
+    TextMeshProUGUI _scoreText;
     private float score = 0.0f;
 
     private void Start()
     {
-        _scoreTxet = scoreText.GetComponent<TextMeshProUGUI>();
+        _scoreText = scoreText.GetComponent<TextMeshProUGUI>();
     }
 
     private void Update()
     {
         score += Time.deltaTime;
-        _scoreTxet.text = "Score: " + ((int)(score * 10f)).ToString();
+        _scoreText.text = "Score: " + ((int)(score * 10f)).ToString();
         // Score is ten points per second, so 2.5 s gives 25.
         Score = score * 10;
     }
