@@ -23,7 +23,7 @@ public class clone : MonoBehaviour
             time -= randomTime; // Reset the timer
 
             // At Score 150 the interval is 1 to 1.5 s. From Score 200 on it is always 1 s.
-            float divSpeed = 3f - (ScoreManager.Score / 100);
+            float divSpeed = MAX_SPEED - (ScoreManager.Score / 100);
             randomTime = UnityEngine.Random.Range(1f, Mathf.Max(1, divSpeed));
 
             c = Random.Range(0, trap.Length);
