@@ -11,7 +11,6 @@ public class clone : MonoBehaviour
 
     private float randomTime = 1f;
     private float time = 0f;
-    private int c;
     private void FixedUpdate()
     {
         time += Time.deltaTime;
@@ -26,8 +25,7 @@ public class clone : MonoBehaviour
             float divSpeed = MAX_SPEED - (ScoreManager.Score / 100);
             randomTime = UnityEngine.Random.Range(1f, Mathf.Max(1, divSpeed));
 
-            c = Random.Range(0, trap.Length);
-            Instantiate(trap[c]);
+            Instantiate(trap[Random.Range(0, trap.Length)]);
         }
         
     }
